@@ -1,0 +1,170 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
+
+namespace talreRix
+{
+    public partial class belrovoAkc : Form
+    {
+        SqlConnection kon = new SqlConnection("user id=" +
+                                       "sa;" +
+                                       "password=<password>;" +
+                                       "server=192.168.0.11;" +
+                                       "Trusted_Connection=no;" +
+                                       "database=novosti; " +
+                                       "connection timeout=10");
+
+        public belrovoAkc()
+        {
+            InitializeComponent();
+        }
+
+        private void belrovoAkc_Load(object sender, EventArgs e)
+        {
+            // Assigning the text of a listed item selects it, which raises SelectedIndexChanged
+            // and so fills the grid on startup.
+            cbVrsta.Text = "Prijedlozi";
+        }
+        public void OsvjeziAkcije()
+        {
+            // The aliases fix the grid's column order (0 Broj … 6 Napomena); every handler below
+            // reads SelectedCells by these positions.
+            SqlCommand repo = new SqlCommand("select BrojAkc as Broj, SifKupca as ŠifraKupca, NazKupca as Kupac, NazAkc as NazivAkcije, " +
+                                             "Pocetak as Početak, Kraj, Napomena from ovnZaglavlja where Vrsta = @vrsta", kon);
+            // Vrsta is filtered by the combo box text, so the items "Prijedlozi" and "Potvrđene"
+            // must match the stored values.
+            repo.Parameters.AddWithValue("@vrsta", cbVrsta.Text);
+            try
+            {
+                // Fill opens and closes the connection itself when it is closed.
+                SqlDataAdapter adapter = new SqlDataAdapter(repo);
+                DataTable tabela = new DataTable();
+                adapter.Fill(tabela);
+                this.dgSpisak.DataSource = tabela;
+            }
+            catch (Exception doh)
+            {
+                MessageBox.Show("Greška Query: " + doh.Message);
+            }
+        }
+
+        private void btnNova_Click(object sender, EventArgs e)
+        {
+            string Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena;
+            Akcija = "Nova";
+            // Empty fields tell NovaAkc to start a blank promotion.
+            Kupac = ""; NazKupca = ""; BrojAkc = ""; Pocetak = ""; Kraj = ""; Napomena = "";
+            NovaAkc NovaAk = new NovaAkc(Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena);
+            NovaAk.ShowDialog();
+        }
+
+        private void btnIzmjeni_Click(object sender, EventArgs e)
+        {
+            string Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena;
+            Akcija = "Izmjena";
+            // Joins customer code and name, e.g. "105" and "Kupac d.o.o." give "105-Kupac d.o.o.".
+            Kupac = dgSpisak.SelectedCells[1].Value.ToString() + "-" + dgSpisak.SelectedCells[2].Value.ToString();
+            NazKupca = dgSpisak.SelectedCells[3].Value.ToString();
+            BrojAkc = dgSpisak.SelectedCells[0].Value.ToString();
+            Pocetak = dgSpisak.SelectedCells[4].Value.ToString();
+            Kraj = dgSpisak.SelectedCells[5].Value.ToString();
+            Napomena = dgSpisak.SelectedCells[6].Value.ToString();
+
+            NovaAkc NovaAk = new NovaAkc(Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena);
+            NovaAk.ShowDialog();
+
+        }
+
+        private void btnIzbrisi_Click(object sender, EventArgs e)
+        {
+            if (dgSpisak.Rows.Count != 0)
+                if (MessageBox.Show("Izbrisati akciju?", "Upozorenje", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                {
+
+                    string bakc;
+                    bakc = dgSpisak.SelectedCells[0].Value.ToString();
+                    string k = "";
+
+                    // Items are deleted before their header in one batch; both statements share
+                    // the same @brojakc value.
+                    SqlCommand repo = new SqlCommand("delete from ovnStavke where brojakc = @brojakc " +
+                                                     "delete from ovnZaglavlja where brojakc = @brojakc", kon);
+                    repo.Parameters.AddWithValue("@brojakc", bakc);
+                    try { kon.Open(); }
+                    catch (Exception doh) { MessageBox.Show(doh.Message); }
+                    // If opening or executing fails, k stays empty and the grid is not refreshed.
+                    try { k = repo.ExecuteNonQuery().ToString(); }
+                    catch (Exception doh) { MessageBox.Show(doh.Message); }
+                    try { kon.Close(); }
+                    catch (Exception doh) { MessageBox.Show(doh.Message); }
+
+                    // The list is refreshed only when the returned row count is exactly "1".
+                    if (k == "1")
+                        OsvjeziAkcije();
+                }
+        }
+
+        private void dgSpisak_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            string NazivAkcije, Datum, NazKupca, Kupac, NazAkcije, BrojAkc;
+            // Dates use the current culture's short date format.
+            NazivAkcije = dgSpisak.SelectedCells[3].Value.ToString() +
+                               " Od: " + Convert.ToDateTime(dgSpisak.SelectedCells[4].Value).ToShortDateString() +
+                               " Do: " + Convert.ToDateTime(dgSpisak.SelectedCells[5].Value).ToShortDateString() +
+                               " Kupac: " + dgSpisak.SelectedCells[2].Value.ToString();
+            // Holds the ŠifraKupca column; Kupac below holds the Kupac name column.
+            NazKupca = dgSpisak.SelectedCells[1].Value.ToString();
+            BrojAkc = dgSpisak.SelectedCells[0].Value.ToString();
+            NazAkcije = dgSpisak.SelectedCells[3].Value.ToString();
+            Kupac = dgSpisak.SelectedCells[2].Value.ToString();
+            Datum = Convert.ToDateTime(dgSpisak.SelectedCells[4].Value).ToShortDateString() + " - " +
+                    Convert.ToDateTime(dgSpisak.SelectedCells[5].Value).ToShortDateString();
+
+            StavkeAkc StAkc = new StavkeAkc
+                  (BrojAkc, NazKupca, NazivAkcije, NazAkcije, Kupac, Datum);
+            StAkc.ShowDialog();
+        }
+
+        private void btnKupci_Click(object sender, EventArgs e)
+        {
+            Kupci kUp = new Kupci();
+            kUp.Show();
+        }
+
+        private void dgSpisak_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // Right-clicking selects the row first, so the context menu acts on the clicked row.
+            if (e.Button == MouseButtons.Right)
+            {
+                int currentMouseOverRow = e.RowIndex;
+                // RowIndex -1 is the column header.
+                if (e.RowIndex != -1)
+                {
+                    dgSpisak.Rows[currentMouseOverRow].Selected = true;
+                }
+            }
+        }
+
+        private void izlazToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string BrAkc, NazKupca;
+            DateTime pocetak, kraj;
+            // Reads the selected row; the dates feed IzlazAkcije's period.
+            BrAkc = dgSpisak.SelectedCells[0].Value.ToString();
+            NazKupca = dgSpisak.SelectedCells[1].Value.ToString();
+            pocetak = Convert.ToDateTime(dgSpisak.SelectedCells[4].Value);
+            kraj = Convert.ToDateTime(dgSpisak.SelectedCells[5].Value);
+            IzlazAkcije IzAk = new IzlazAkcije(BrAkc, NazKupca, pocetak, kraj);
+            IzAk.Show();
+        }
+
+        private void cbVrsta_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Reloads the list for the newly chosen kind.
+            OsvjeziAkcije();
+        }
+
+    }
+}
