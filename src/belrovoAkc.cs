@@ -2,16 +2,17 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Configuration;
 
 
 namespace talreRix
 {
     public partial class belrovoAkc : Form
     {
-        SqlConnection kon = new SqlConnection("user id=" +
+        internal SqlConnection kon = new SqlConnection("user id=" +
                                        "sa;" +
                                        "password=<password>;" +
-                                       "server=192.168.0.11;" +
+                                       "server=" + ConfigurationManager.AppSettings["server"] + ";" +
                                        "Trusted_Connection=no;" +
                                        "database=novosti; " +
                                        "connection timeout=10");
