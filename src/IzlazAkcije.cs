@@ -1,0 +1,36 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
+namespace talreRix
+{
+    public partial class IzlazAkcije : Form
+    {
+        public IzlazAkcije(string BrAkc, string NazKupca, DateTime pocetak, DateTime kraj)
+        {
+            InitializeComponent();
+            // NazKupca holds the customer's code; the period runs through the whole day of kraj.
+            Text = "Izlaz akcije " + BrAkc + ", kupac " + NazKupca + ", " + pocetak.ToShortDateString() + " - " + kraj.ToShortDateString();
+            SqlCommand repo = new SqlCommand("select s.SifArt as Šifra, s.NazArt as Naziv, sum(i.Kolicina) as Količina " +
+                                             "from ovnStavke s join ovnIzlaz i on i.SifArt = s.SifArt " +
+                                             "where s.BrojAkc = @brojakc and i.SifKupca = @sifkupca and i.Datum >= @od and i.Datum < @do " +
+                                             "group by s.SifArt, s.NazArt", Application.OpenForms.OfType<belrovoAkc>().First().kon);
+            repo.Parameters.AddWithValue("@brojakc", BrAkc);
+            repo.Parameters.AddWithValue("@sifkupca", NazKupca);
+            repo.Parameters.AddWithValue("@od", pocetak.Date);
+            repo.Parameters.AddWithValue("@do", kraj.Date.AddDays(1));
+            try
+            {
+                DataTable tabela = new DataTable();
+                new SqlDataAdapter(repo).Fill(tabela);
+                dgIzlaz.DataSource = tabela;
+            }
+            catch (Exception doh)
+            {
+                MessageBox.Show("Greška Query: " + doh.Message);
+            }
+        }
+    }
+}

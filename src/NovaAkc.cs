@@ -1,0 +1,70 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
+namespace talreRix
+{
+    public partial class NovaAkc : Form
+    {
+        belrovoAkc glavni = Application.OpenForms.OfType<belrovoAkc>().First();
+        DataTable kupci = new DataTable();
+        string akcija, brojAkc;
+
+        public NovaAkc(string Akcija, string Kupac, string NazKupca, string BrojAkc, string Pocetak, string Kraj, string Napomena)
+        {
+            InitializeComponent();
+            akcija = Akcija;
+            brojAkc = BrojAkc;
+            Text = Akcija + " akcija";
+            try { new SqlDataAdapter("select SifKupca, NazKupca from ovnKupci", glavni.kon).Fill(kupci); }
+            catch (Exception doh) { MessageBox.Show("Greška Query: " + doh.Message); }
+            foreach (DataRow red in kupci.Rows)
+                cbKupac.Items.Add(red[0] + "-" + red[1]);
+            // Kupac is its item's text, "ŠifraKupca-Kupac".
+            cbKupac.Text = Kupac;
+            tbNaziv.Text = NazKupca;
+            if (Akcija == "Izmjena")
+            {
+                dtpPocetak.Value = Convert.ToDateTime(Pocetak);
+                dtpKraj.Value = Convert.ToDateTime(Kraj);
+            }
+            tbNapomena.Text = Napomena;
+        }
+
+        private void btnSpremi_Click(object sender, EventArgs e)
+        {
+            if (cbKupac.SelectedIndex < 0)
+            {
+                MessageBox.Show("Odaberite kupca.", "Upozorenje");
+                return;
+            }
+            SqlCommand repo = new SqlCommand(akcija == "Nova"
+                ? "insert into ovnZaglavlja select coalesce(max(BrojAkc), 0) + 1, @sif, @naz, @akc, @poc, @kraj, @nap, 'Prijedlozi' from ovnZaglavlja"
+                : "update ovnZaglavlja set SifKupca = @sif, NazKupca = @naz, NazAkc = @akc, Pocetak = @poc, Kraj = @kraj, Napomena = @nap " +
+                  "where BrojAkc = @brojakc", glavni.kon);
+            DataRow kupac = kupci.Rows[cbKupac.SelectedIndex];
+            repo.Parameters.AddWithValue("@sif", kupac[0]);
+            repo.Parameters.AddWithValue("@naz", kupac[1]);
+            repo.Parameters.AddWithValue("@akc", tbNaziv.Text);
+            repo.Parameters.AddWithValue("@poc", dtpPocetak.Value.Date);
+            repo.Parameters.AddWithValue("@kraj", dtpKraj.Value.Date);
+            repo.Parameters.AddWithValue("@nap", tbNapomena.Text);
+            repo.Parameters.AddWithValue("@brojakc", brojAkc);
+            try
+            {
+                glavni.kon.Open();
+                repo.ExecuteNonQuery();
+            }
+            catch (Exception doh)
+            {
+                MessageBox.Show(doh.Message);
+                return;
+            }
+            finally { glavni.kon.Close(); }
+            glavni.OsvjeziAkcije();
+            Close();
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+
+namespace talreRix
+{
+    public partial class StavkeAkc : Form
+    {
+        SqlConnection kon = Application.OpenForms.OfType<belrovoAkc>().First().kon;
+        string brojAkc;
+
+        public StavkeAkc(string BrojAkc, string NazKupca, string NazivAkcije, string NazAkcije, string Kupac, string Datum)
+        {
+            InitializeComponent();
+            brojAkc = BrojAkc;
+            Text = NazivAkcije;
+            // NazKupca holds the customer's code, Kupac its name.
+            lblAkcija.Text = NazAkcije + "   Kupac: " + NazKupca + "-" + Kupac + "   " + Datum;
+            OsvjeziStavke();
+        }
+
+        void OsvjeziStavke()
+        {
+            SqlCommand repo = new SqlCommand("select SifArt as Šifra, NazArt as Naziv, Cijena from ovnStavke where BrojAkc = @brojakc", kon);
+            repo.Parameters.AddWithValue("@brojakc", brojAkc);
+            try
+            {
+                DataTable tabela = new DataTable();
+                new SqlDataAdapter(repo).Fill(tabela);
+                dgStavke.DataSource = tabela;
+            }
+            catch (Exception doh)
+            {
+                MessageBox.Show("Greška Query: " + doh.Message);
+            }
+        }
+
+        private void btnDodaj_Click(object sender, EventArgs e)
+        {
+            decimal cijena;
+            if (tbSifra.Text.Trim() == "" || !decimal.TryParse(tbCijena.Text, out cijena))
+            {
+                MessageBox.Show("Upišite šifru artikla i cijenu (broj).", "Upozorenje");
+                return;
+            }
+            SqlCommand repo = new SqlCommand("insert into ovnStavke (BrojAkc, SifArt, NazArt, Cijena) values (@brojakc, @sifart, @nazart, @cijena)", kon);
+            repo.Parameters.AddWithValue("@brojakc", brojAkc);
+            repo.Parameters.AddWithValue("@sifart", tbSifra.Text.Trim());
+            repo.Parameters.AddWithValue("@nazart", tbNaziv.Text);
+            repo.Parameters.AddWithValue("@cijena", cijena);
+            try
+            {
+                kon.Open();
+                repo.ExecuteNonQuery();
+            }
+            catch (Exception doh) { MessageBox.Show(doh.Message); }
+            finally { kon.Close(); }
+            OsvjeziStavke();
+        }
+    }
+}
