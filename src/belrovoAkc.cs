@@ -101,8 +101,8 @@ namespace talreRix
                     try { kon.Close(); }
                     catch (Exception doh) { MessageBox.Show(doh.Message); }
 
-                    // The list is refreshed only when the returned row count is exactly "1".
-                    if (k == "1")
+                    // The count is the sum of both deletes, so any count means the delete ran.
+                    if (k != "")
                         OsvjeziAkcije();
                 }
         }
