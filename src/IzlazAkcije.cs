@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -8,6 +7,8 @@ namespace talreRix
 {
     public partial class IzlazAkcije : Form
     {
+        belrovoAkc glavni = Application.OpenForms.OfType<belrovoAkc>().First();
+
         public IzlazAkcije(string BrAkc, string NazKupca, DateTime pocetak, DateTime kraj)
         {
             InitializeComponent();
@@ -16,21 +17,12 @@ namespace talreRix
             SqlCommand repo = new SqlCommand("select s.SifArt as Šifra, s.NazArt as Naziv, sum(i.Kolicina) as Količina " +
                                              "from ovnStavke s join ovnIzlaz i on i.SifArt = s.SifArt " +
                                              "where s.BrojAkc = @brojakc and i.SifKupca = @sifkupca and i.Datum >= @od and i.Datum < @do " +
-                                             "group by s.SifArt, s.NazArt", Application.OpenForms.OfType<belrovoAkc>().First().kon);
+                                             "group by s.SifArt, s.NazArt", glavni.kon);
             repo.Parameters.AddWithValue("@brojakc", BrAkc);
             repo.Parameters.AddWithValue("@sifkupca", NazKupca);
             repo.Parameters.AddWithValue("@od", pocetak.Date);
             repo.Parameters.AddWithValue("@do", kraj.Date.AddDays(1));
-            try
-            {
-                DataTable tabela = new DataTable();
-                new SqlDataAdapter(repo).Fill(tabela);
-                dgIzlaz.DataSource = tabela;
-            }
-            catch (Exception doh)
-            {
-                MessageBox.Show("Greška Query: " + doh.Message);
-            }
+            glavni.Napuni(dgIzlaz, repo);
         }
     }
 }

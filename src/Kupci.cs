@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -8,7 +7,7 @@ namespace talreRix
 {
     public partial class Kupci : Form
     {
-        SqlConnection kon = Application.OpenForms.OfType<belrovoAkc>().First().kon;
+        belrovoAkc glavni = Application.OpenForms.OfType<belrovoAkc>().First();
 
         public Kupci()
         {
@@ -18,16 +17,7 @@ namespace talreRix
 
         void OsvjeziKupce()
         {
-            try
-            {
-                DataTable tabela = new DataTable();
-                new SqlDataAdapter("select SifKupca as Šifra, NazKupca as Naziv from ovnKupci", kon).Fill(tabela);
-                dgKupci.DataSource = tabela;
-            }
-            catch (Exception doh)
-            {
-                MessageBox.Show("Greška Query: " + doh.Message);
-            }
+            glavni.Napuni(dgKupci, new SqlCommand("select SifKupca as Šifra, NazKupca as Naziv from ovnKupci", glavni.kon));
         }
 
         private void btnDodaj_Click(object sender, EventArgs e)
@@ -37,16 +27,10 @@ namespace talreRix
                 MessageBox.Show("Upišite šifru i naziv kupca.", "Upozorenje");
                 return;
             }
-            SqlCommand repo = new SqlCommand("insert into ovnKupci (SifKupca, NazKupca) values (@sifkupca, @nazkupca)", kon);
+            SqlCommand repo = new SqlCommand("insert into ovnKupci (SifKupca, NazKupca) values (@sifkupca, @nazkupca)", glavni.kon);
             repo.Parameters.AddWithValue("@sifkupca", tbSifra.Text.Trim());
             repo.Parameters.AddWithValue("@nazkupca", tbNaziv.Text.Trim());
-            try
-            {
-                kon.Open();
-                repo.ExecuteNonQuery();
-            }
-            catch (Exception doh) { MessageBox.Show(doh.Message); }
-            finally { kon.Close(); }
+            glavni.Izvrsi(repo);
             OsvjeziKupce();
         }
     }

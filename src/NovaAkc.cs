@@ -52,17 +52,8 @@ namespace talreRix
             repo.Parameters.AddWithValue("@kraj", dtpKraj.Value.Date);
             repo.Parameters.AddWithValue("@nap", tbNapomena.Text);
             repo.Parameters.AddWithValue("@brojakc", brojAkc);
-            try
-            {
-                glavni.kon.Open();
-                repo.ExecuteNonQuery();
-            }
-            catch (Exception doh)
-            {
-                MessageBox.Show(doh.Message);
+            if (!glavni.Izvrsi(repo))
                 return;
-            }
-            finally { glavni.kon.Close(); }
             glavni.OsvjeziAkcije();
             Close();
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -8,7 +7,7 @@ namespace talreRix
 {
     public partial class StavkeAkc : Form
     {
-        SqlConnection kon = Application.OpenForms.OfType<belrovoAkc>().First().kon;
+        belrovoAkc glavni = Application.OpenForms.OfType<belrovoAkc>().First();
         string brojAkc;
 
         public StavkeAkc(string BrojAkc, string NazKupca, string NazivAkcije, string NazAkcije, string Kupac, string Datum)
@@ -23,18 +22,9 @@ namespace talreRix
 
         void OsvjeziStavke()
         {
-            SqlCommand repo = new SqlCommand("select SifArt as Šifra, NazArt as Naziv, Cijena from ovnStavke where BrojAkc = @brojakc", kon);
+            SqlCommand repo = new SqlCommand("select SifArt as Šifra, NazArt as Naziv, Cijena from ovnStavke where BrojAkc = @brojakc", glavni.kon);
             repo.Parameters.AddWithValue("@brojakc", brojAkc);
-            try
-            {
-                DataTable tabela = new DataTable();
-                new SqlDataAdapter(repo).Fill(tabela);
-                dgStavke.DataSource = tabela;
-            }
-            catch (Exception doh)
-            {
-                MessageBox.Show("Greška Query: " + doh.Message);
-            }
+            glavni.Napuni(dgStavke, repo);
         }
 
         private void btnDodaj_Click(object sender, EventArgs e)
@@ -45,18 +35,12 @@ namespace talreRix
                 MessageBox.Show("Upišite šifru artikla i cijenu (broj).", "Upozorenje");
                 return;
             }
-            SqlCommand repo = new SqlCommand("insert into ovnStavke (BrojAkc, SifArt, NazArt, Cijena) values (@brojakc, @sifart, @nazart, @cijena)", kon);
+            SqlCommand repo = new SqlCommand("insert into ovnStavke (BrojAkc, SifArt, NazArt, Cijena) values (@brojakc, @sifart, @nazart, @cijena)", glavni.kon);
             repo.Parameters.AddWithValue("@brojakc", brojAkc);
             repo.Parameters.AddWithValue("@sifart", tbSifra.Text.Trim());
             repo.Parameters.AddWithValue("@nazart", tbNaziv.Text);
             repo.Parameters.AddWithValue("@cijena", cijena);
-            try
-            {
-                kon.Open();
-                repo.ExecuteNonQuery();
-            }
-            catch (Exception doh) { MessageBox.Show(doh.Message); }
-            finally { kon.Close(); }
+            glavni.Izvrsi(repo);
             OsvjeziStavke();
         }
     }

@@ -37,18 +37,41 @@ namespace talreRix
             // Vrsta is filtered by the combo box text, so the items "Prijedlozi" and "Potvrđene"
             // must match the stored values.
             repo.Parameters.AddWithValue("@vrsta", cbVrsta.Text);
+            Napuni(dgSpisak, repo);
+        }
+
+        // Lists a select in a grid; the other forms fill theirs through it too.
+        internal void Napuni(DataGridView grid, SqlCommand repo)
+        {
             try
             {
                 // Fill opens and closes the connection itself when it is closed.
                 SqlDataAdapter adapter = new SqlDataAdapter(repo);
                 DataTable tabela = new DataTable();
                 adapter.Fill(tabela);
-                this.dgSpisak.DataSource = tabela;
+                grid.DataSource = tabela;
             }
             catch (Exception doh)
             {
                 MessageBox.Show("Greška Query: " + doh.Message);
             }
+        }
+
+        // Runs the other forms' inserts and updates; false, after saying why, when it failed.
+        internal bool Izvrsi(SqlCommand repo)
+        {
+            try
+            {
+                kon.Open();
+                repo.ExecuteNonQuery();
+                return true;
+            }
+            catch (Exception doh)
+            {
+                MessageBox.Show(doh.Message);
+                return false;
+            }
+            finally { kon.Close(); }
         }
 
         private void btnNova_Click(object sender, EventArgs e)
