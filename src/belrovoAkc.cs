@@ -10,8 +10,8 @@ namespace talreRix
     public partial class belrovoAkc : Form
     {
         internal SqlConnection kon = new SqlConnection("user id=" +
-                                       "sa;" +
-                                       "password=<password>;" +
+                                       ConfigurationManager.AppSettings["user id"] + ";" +
+                                       "password=" + ConfigurationManager.AppSettings["password"] + ";" +
                                        "server=" + ConfigurationManager.AppSettings["server"] + ";" +
                                        "Trusted_Connection=no;" +
                                        "database=novosti; " +
