@@ -87,6 +87,7 @@ namespace talreRix
         private void btnIzmjeni_Click(object sender, EventArgs e)
         {
             string Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena;
+            if (dgSpisak.SelectedCells.Count == 0) return;
             Akcija = "Izmjena";
             // Joins customer code and name, e.g. "105" and "Kupac d.o.o." give "105-Kupac d.o.o.".
             Kupac = dgSpisak.SelectedCells[1].Value.ToString() + "-" + dgSpisak.SelectedCells[2].Value.ToString();
@@ -133,6 +134,7 @@ namespace talreRix
         private void dgSpisak_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             string NazivAkcije, Datum, NazKupca, Kupac, NazAkcije, BrojAkc;
+            if (dgSpisak.SelectedCells.Count == 0) return;
             // Dates use the current culture's short date format.
             NazivAkcije = dgSpisak.SelectedCells[3].Value.ToString() +
                                " Od: " + Convert.ToDateTime(dgSpisak.SelectedCells[4].Value).ToShortDateString() +
@@ -175,6 +177,7 @@ namespace talreRix
         {
             string BrAkc, NazKupca;
             DateTime pocetak, kraj;
+            if (dgSpisak.SelectedCells.Count == 0) return;
             // Reads the selected row; the dates feed IzlazAkcije's period.
             BrAkc = dgSpisak.SelectedCells[0].Value.ToString();
             NazKupca = dgSpisak.SelectedCells[1].Value.ToString();

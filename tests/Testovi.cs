@@ -58,6 +58,14 @@ public class Testovi : IDisposable
         spisak.CurrentCell = spisak.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == broj.ToString()).Cells[0];
     }
 
+    // The shown main window on a kind with no promotions; Izmjeni, items and Izlaz then open nothing.
+    void Prazno()
+    {
+        Sql("delete from ovnZaglavlja where Vrsta = 'Potvrđene'");
+        g.Show();
+        Polje<ToolStripComboBox>(g, "cbVrsta").Text = "Potvrđene";
+    }
+
     [Fact]
     public void StartListsProposalsAndTheComboListsConfirmed()
     {
@@ -107,6 +115,8 @@ public class Testovi : IDisposable
     [Fact]
     public void IzmjeniChangesTheSelectedPromotion()
     {
+        Prazno();
+        Klik(g, "btnIzmjeni_Click");
         Akcija(30, "Prijedlozi");
         Kad("NovaAkc", f => { Assert.Equal("K30-Kupac 30", Polje<ComboBox>(f, "cbKupac").Text); Upisi(f, "tbNaziv", "Izmijenjena"); Klik(f, "btnSpremi_Click"); });
         Klik(g, "btnIzmjeni_Click");
@@ -116,6 +126,8 @@ public class Testovi : IDisposable
     [Fact]
     public void ItemsAddedToAPromotionStayListedButNotWithABadPrice()
     {
+        Prazno();
+        Klik(g, "dgSpisak_CellMouseDoubleClick");
         Akcija(50, "Prijedlozi");
         Kad("StavkeAkc", f =>
         {
@@ -157,6 +169,8 @@ public class Testovi : IDisposable
     [Fact]
     public void IzlazSumsWhatTheCustomerTookDuringThePromotion()
     {
+        Prazno();
+        Klik(g, "izlazToolStripMenuItem_Click");
         Akcija(90, "Prijedlozi");
         Sql("insert into ovnStavke values (90, 'I1', 'Artikl', 1) " +
             "insert into ovnIzlaz values ('K90', 'I1', '2026-03-01 08:00:00', 2) insert into ovnIzlaz values ('K90', 'I1', '2026-03-31 18:00:00', 3.5) " +
