@@ -14,15 +14,15 @@ namespace talreRix
             InitializeComponent();
             // NazKupca holds the customer's code; the period runs through the whole day of kraj.
             Text = "Izlaz akcije " + BrAkc + ", kupac " + NazKupca + ", " + pocetak.ToShortDateString() + " - " + kraj.ToShortDateString();
-            SqlCommand repo = new SqlCommand("select s.SifArt as Šifra, s.NazArt as Naziv, sum(i.Kolicina) as Količina " +
-                                             "from ovnStavke s join ovnIzlaz i on i.SifArt = s.SifArt " +
-                                             "where s.BrojAkc = @brojakc and i.SifKupca = @sifkupca and i.Datum >= @od and i.Datum < @do " +
-                                             "group by s.SifArt, s.NazArt", glavni.kon);
-            repo.Parameters.AddWithValue("@brojakc", BrAkc);
-            repo.Parameters.AddWithValue("@sifkupca", NazKupca);
-            repo.Parameters.AddWithValue("@od", pocetak.Date);
-            repo.Parameters.AddWithValue("@do", kraj.Date.AddDays(1));
-            glavni.Napuni(dgIzlaz, repo);
+            SqlCommand cmd = new SqlCommand("select s.SifArt as Šifra, s.NazArt as Naziv, sum(i.Kolicina) as Količina " +
+                                            "from ovnStavke s join ovnIzlaz i on i.SifArt = s.SifArt " +
+                                            "where s.BrojAkc = @brojakc and i.SifKupca = @sifkupca and i.Datum >= @od and i.Datum < @do " +
+                                            "group by s.SifArt, s.NazArt", glavni.kon);
+            cmd.Parameters.AddWithValue("@brojakc", BrAkc);
+            cmd.Parameters.AddWithValue("@sifkupca", NazKupca);
+            cmd.Parameters.AddWithValue("@od", pocetak.Date);
+            cmd.Parameters.AddWithValue("@do", kraj.Date.AddDays(1));
+            glavni.Napuni(dgIzlaz, cmd);
         }
     }
 }

@@ -27,10 +27,10 @@ namespace talreRix
                 MessageBox.Show("Upišite šifru i naziv kupca.", "Upozorenje");
                 return;
             }
-            SqlCommand repo = new SqlCommand("insert into ovnKupci (SifKupca, NazKupca) values (@sifkupca, @nazkupca)", glavni.kon);
-            repo.Parameters.AddWithValue("@sifkupca", tbSifra.Text.Trim());
-            repo.Parameters.AddWithValue("@nazkupca", tbNaziv.Text.Trim());
-            glavni.Izvrsi(repo);
+            SqlCommand cmd = new SqlCommand("insert into ovnKupci (SifKupca, NazKupca) values (@sifkupca, @nazkupca)", glavni.kon);
+            cmd.Parameters.AddWithValue("@sifkupca", tbSifra.Text.Trim());
+            cmd.Parameters.AddWithValue("@nazkupca", tbNaziv.Text.Trim());
+            glavni.Izvrsi(cmd);
             OsvjeziKupce();
         }
     }

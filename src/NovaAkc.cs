@@ -40,19 +40,19 @@ namespace talreRix
                 MessageBox.Show("Odaberite kupca.", "Upozorenje");
                 return;
             }
-            SqlCommand repo = new SqlCommand(akcija == "Nova"
+            SqlCommand cmd = new SqlCommand(akcija == "Nova"
                 ? "insert into ovnZaglavlja select coalesce(max(BrojAkc), 0) + 1, @sif, @naz, @akc, @poc, @kraj, @nap, 'Prijedlozi' from ovnZaglavlja"
                 : "update ovnZaglavlja set SifKupca = @sif, NazKupca = @naz, NazAkc = @akc, Pocetak = @poc, Kraj = @kraj, Napomena = @nap " +
                   "where BrojAkc = @brojakc", glavni.kon);
             DataRow kupac = kupci.Rows[cbKupac.SelectedIndex];
-            repo.Parameters.AddWithValue("@sif", kupac[0]);
-            repo.Parameters.AddWithValue("@naz", kupac[1]);
-            repo.Parameters.AddWithValue("@akc", tbNaziv.Text);
-            repo.Parameters.AddWithValue("@poc", dtpPocetak.Value.Date);
-            repo.Parameters.AddWithValue("@kraj", dtpKraj.Value.Date);
-            repo.Parameters.AddWithValue("@nap", tbNapomena.Text);
-            repo.Parameters.AddWithValue("@brojakc", brojAkc);
-            if (!glavni.Izvrsi(repo))
+            cmd.Parameters.AddWithValue("@sif", kupac[0]);
+            cmd.Parameters.AddWithValue("@naz", kupac[1]);
+            cmd.Parameters.AddWithValue("@akc", tbNaziv.Text);
+            cmd.Parameters.AddWithValue("@poc", dtpPocetak.Value.Date);
+            cmd.Parameters.AddWithValue("@kraj", dtpKraj.Value.Date);
+            cmd.Parameters.AddWithValue("@nap", tbNapomena.Text);
+            cmd.Parameters.AddWithValue("@brojakc", brojAkc);
+            if (!glavni.Izvrsi(cmd))
                 return;
             glavni.OsvjeziAkcije();
             Close();

@@ -22,9 +22,9 @@ namespace talreRix
 
         void OsvjeziStavke()
         {
-            SqlCommand repo = new SqlCommand("select SifArt as Šifra, NazArt as Naziv, Cijena from ovnStavke where BrojAkc = @brojakc", glavni.kon);
-            repo.Parameters.AddWithValue("@brojakc", brojAkc);
-            glavni.Napuni(dgStavke, repo);
+            SqlCommand cmd = new SqlCommand("select SifArt as Šifra, NazArt as Naziv, Cijena from ovnStavke where BrojAkc = @brojakc", glavni.kon);
+            cmd.Parameters.AddWithValue("@brojakc", brojAkc);
+            glavni.Napuni(dgStavke, cmd);
         }
 
         private void btnDodaj_Click(object sender, EventArgs e)
@@ -35,12 +35,12 @@ namespace talreRix
                 MessageBox.Show("Upišite šifru artikla i cijenu (broj).", "Upozorenje");
                 return;
             }
-            SqlCommand repo = new SqlCommand("insert into ovnStavke (BrojAkc, SifArt, NazArt, Cijena) values (@brojakc, @sifart, @nazart, @cijena)", glavni.kon);
-            repo.Parameters.AddWithValue("@brojakc", brojAkc);
-            repo.Parameters.AddWithValue("@sifart", tbSifra.Text.Trim());
-            repo.Parameters.AddWithValue("@nazart", tbNaziv.Text);
-            repo.Parameters.AddWithValue("@cijena", cijena);
-            glavni.Izvrsi(repo);
+            SqlCommand cmd = new SqlCommand("insert into ovnStavke (BrojAkc, SifArt, NazArt, Cijena) values (@brojakc, @sifart, @nazart, @cijena)", glavni.kon);
+            cmd.Parameters.AddWithValue("@brojakc", brojAkc);
+            cmd.Parameters.AddWithValue("@sifart", tbSifra.Text.Trim());
+            cmd.Parameters.AddWithValue("@nazart", tbNaziv.Text);
+            cmd.Parameters.AddWithValue("@cijena", cijena);
+            glavni.Izvrsi(cmd);
             OsvjeziStavke();
         }
     }

@@ -32,21 +32,21 @@ namespace talreRix
         {
             // The aliases fix the grid's column order (0 Broj … 6 Napomena); every handler below
             // reads SelectedCells by these positions.
-            SqlCommand repo = new SqlCommand("select BrojAkc as Broj, SifKupca as ŠifraKupca, NazKupca as Kupac, NazAkc as NazivAkcije, " +
-                                             "Pocetak as Početak, Kraj, Napomena from ovnZaglavlja where Vrsta = @vrsta", kon);
+            SqlCommand cmd = new SqlCommand("select BrojAkc as Broj, SifKupca as ŠifraKupca, NazKupca as Kupac, NazAkc as NazivAkcije, " +
+                                            "Pocetak as Početak, Kraj, Napomena from ovnZaglavlja where Vrsta = @vrsta", kon);
             // Vrsta is filtered by the combo box text, so the items "Prijedlozi" and "Potvrđene"
             // must match the stored values.
-            repo.Parameters.AddWithValue("@vrsta", cbVrsta.Text);
-            Napuni(dgSpisak, repo);
+            cmd.Parameters.AddWithValue("@vrsta", cbVrsta.Text);
+            Napuni(dgSpisak, cmd);
         }
 
         // Lists a select in a grid; the other forms fill theirs through it too.
-        internal void Napuni(DataGridView grid, SqlCommand repo)
+        internal void Napuni(DataGridView grid, SqlCommand cmd)
         {
             try
             {
                 // Fill opens and closes the connection itself when it is closed.
-                SqlDataAdapter adapter = new SqlDataAdapter(repo);
+                SqlDataAdapter adapter = new SqlDataAdapter(cmd);
                 DataTable tabela = new DataTable();
                 adapter.Fill(tabela);
                 grid.DataSource = tabela;
@@ -58,12 +58,12 @@ namespace talreRix
         }
 
         // Runs the other forms' inserts and updates; false, after saying why, when it failed.
-        internal bool Izvrsi(SqlCommand repo)
+        internal bool Izvrsi(SqlCommand cmd)
         {
             try
             {
                 kon.Open();
-                repo.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return true;
             }
             catch (Exception doh)
@@ -114,13 +114,13 @@ namespace talreRix
 
                     // Items are deleted before their header in one batch; both statements share
                     // the same @brojakc value.
-                    SqlCommand repo = new SqlCommand("delete from ovnStavke where brojakc = @brojakc " +
-                                                     "delete from ovnZaglavlja where brojakc = @brojakc", kon);
-                    repo.Parameters.AddWithValue("@brojakc", bakc);
+                    SqlCommand cmd = new SqlCommand("delete from ovnStavke where brojakc = @brojakc " +
+                                                    "delete from ovnZaglavlja where brojakc = @brojakc", kon);
+                    cmd.Parameters.AddWithValue("@brojakc", bakc);
                     try { kon.Open(); }
                     catch (Exception doh) { MessageBox.Show(doh.Message); }
                     // If opening or executing fails, k stays empty and the grid is not refreshed.
-                    try { k = repo.ExecuteNonQuery().ToString(); }
+                    try { k = cmd.ExecuteNonQuery().ToString(); }
                     catch (Exception doh) { MessageBox.Show(doh.Message); }
                     try { kon.Close(); }
                     catch (Exception doh) { MessageBox.Show(doh.Message); }
