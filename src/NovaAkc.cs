@@ -19,7 +19,7 @@ namespace talreRix
             brojAkc = BrojAkc;
             Text = Akcija + " akcija";
             try { new SqlDataAdapter("select SifKupca, NazKupca from ovnKupci", glavni.kon).Fill(kupci); }
-            catch (Exception doh) { MessageBox.Show("Greška Query: " + doh.Message); }
+            catch (Exception ex) { MessageBox.Show("Greška Query: " + ex.Message); }
             foreach (DataRow red in kupci.Rows)
                 cbKupac.Items.Add(red[0] + "-" + red[1]);
             // Kupac is its item's text, "ŠifraKupca-Kupac".

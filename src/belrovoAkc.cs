@@ -51,9 +51,9 @@ namespace talreRix
                 adapter.Fill(tabela);
                 grid.DataSource = tabela;
             }
-            catch (Exception doh)
+            catch (Exception ex)
             {
-                MessageBox.Show("Greška Query: " + doh.Message);
+                MessageBox.Show("Greška Query: " + ex.Message);
             }
         }
 
@@ -66,9 +66,9 @@ namespace talreRix
                 cmd.ExecuteNonQuery();
                 return true;
             }
-            catch (Exception doh)
+            catch (Exception ex)
             {
-                MessageBox.Show(doh.Message);
+                MessageBox.Show(ex.Message);
                 return false;
             }
             finally { kon.Close(); }
@@ -118,12 +118,12 @@ namespace talreRix
                                                     "delete from ovnZaglavlja where brojakc = @brojakc", kon);
                     cmd.Parameters.AddWithValue("@brojakc", bakc);
                     try { kon.Open(); }
-                    catch (Exception doh) { MessageBox.Show(doh.Message); }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                     // If opening or executing fails, k stays empty and the grid is not refreshed.
                     try { k = cmd.ExecuteNonQuery().ToString(); }
-                    catch (Exception doh) { MessageBox.Show(doh.Message); }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                     try { kon.Close(); }
-                    catch (Exception doh) { MessageBox.Show(doh.Message); }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     // The count is the sum of both deletes, so any count means the delete ran.
                     if (k != "")
