@@ -9,17 +9,17 @@ namespace talreRix
     {
         belrovoAkc glavni = Application.OpenForms.OfType<belrovoAkc>().First();
 
-        public IzlazAkcije(string BrAkc, string NazKupca, DateTime pocetak, DateTime kraj)
+        public IzlazAkcije(string BrAkc, string SifKupca, DateTime pocetak, DateTime kraj)
         {
             InitializeComponent();
-            // NazKupca holds the customer's code; the period runs through the whole day of kraj.
-            Text = "Izlaz akcije " + BrAkc + ", kupac " + NazKupca + ", " + pocetak.ToShortDateString() + " - " + kraj.ToShortDateString();
+            // The period runs through the whole day of kraj.
+            Text = "Izlaz akcije " + BrAkc + ", kupac " + SifKupca + ", " + pocetak.ToShortDateString() + " - " + kraj.ToShortDateString();
             SqlCommand cmd = new SqlCommand("select s.SifArt as Šifra, s.NazArt as Naziv, sum(i.Kolicina) as Količina " +
                                             "from ovnStavke s join ovnIzlaz i on i.SifArt = s.SifArt " +
                                             "where s.BrojAkc = @brojakc and i.SifKupca = @sifkupca and i.Datum >= @od and i.Datum < @do " +
                                             "group by s.SifArt, s.NazArt", glavni.kon);
             cmd.Parameters.AddWithValue("@brojakc", BrAkc);
-            cmd.Parameters.AddWithValue("@sifkupca", NazKupca);
+            cmd.Parameters.AddWithValue("@sifkupca", SifKupca);
             cmd.Parameters.AddWithValue("@od", pocetak.Date);
             cmd.Parameters.AddWithValue("@do", kraj.Date.AddDays(1));
             glavni.Napuni(dgIzlaz, cmd);

@@ -12,7 +12,7 @@ namespace talreRix
         DataTable kupci = new DataTable();
         string akcija, brojAkc;
 
-        public NovaAkc(string Akcija, string Kupac, string NazKupca, string BrojAkc, string Pocetak, string Kraj, string Napomena)
+        public NovaAkc(string Akcija, string Kupac, string NazAkcije, string BrojAkc, string Pocetak, string Kraj, string Napomena)
         {
             InitializeComponent();
             akcija = Akcija;
@@ -24,7 +24,7 @@ namespace talreRix
                 cbKupac.Items.Add(red[0] + "-" + red[1]);
             // Kupac is its item's text, "ŠifraKupca-Kupac".
             cbKupac.Text = Kupac;
-            tbNaziv.Text = NazKupca;
+            tbNaziv.Text = NazAkcije;
             if (Akcija == "Izmjena")
             {
                 dtpPocetak.Value = Convert.ToDateTime(Pocetak);

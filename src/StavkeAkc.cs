@@ -10,13 +10,12 @@ namespace talreRix
         belrovoAkc glavni = Application.OpenForms.OfType<belrovoAkc>().First();
         string brojAkc;
 
-        public StavkeAkc(string BrojAkc, string NazKupca, string NazivAkcije, string NazAkcije, string Kupac, string Datum)
+        public StavkeAkc(string BrojAkc, string SifKupca, string NazivAkcije, string NazAkcije, string Kupac, string Datum)
         {
             InitializeComponent();
             brojAkc = BrojAkc;
             Text = NazivAkcije;
-            // NazKupca holds the customer's code, Kupac its name.
-            lblAkcija.Text = NazAkcije + "   Kupac: " + NazKupca + "-" + Kupac + "   " + Datum;
+            lblAkcija.Text = NazAkcije + "   Kupac: " + SifKupca + "-" + Kupac + "   " + Datum;
             OsvjeziStavke();
         }
 

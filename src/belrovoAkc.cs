@@ -76,28 +76,28 @@ namespace talreRix
 
         private void btnNova_Click(object sender, EventArgs e)
         {
-            string Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena;
+            string Akcija, Kupac, NazAkcije, BrojAkc, Pocetak, Kraj, Napomena;
             Akcija = "Nova";
             // Empty fields tell NovaAkc to start a blank promotion.
-            Kupac = ""; NazKupca = ""; BrojAkc = ""; Pocetak = ""; Kraj = ""; Napomena = "";
-            NovaAkc NovaAk = new NovaAkc(Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena);
+            Kupac = ""; NazAkcije = ""; BrojAkc = ""; Pocetak = ""; Kraj = ""; Napomena = "";
+            NovaAkc NovaAk = new NovaAkc(Akcija, Kupac, NazAkcije, BrojAkc, Pocetak, Kraj, Napomena);
             NovaAk.ShowDialog();
         }
 
         private void btnIzmjeni_Click(object sender, EventArgs e)
         {
-            string Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena;
+            string Akcija, Kupac, NazAkcije, BrojAkc, Pocetak, Kraj, Napomena;
             if (dgSpisak.SelectedCells.Count == 0) return;
             Akcija = "Izmjena";
             // Joins customer code and name, e.g. "105" and "Kupac d.o.o." give "105-Kupac d.o.o.".
             Kupac = dgSpisak.SelectedCells[1].Value.ToString() + "-" + dgSpisak.SelectedCells[2].Value.ToString();
-            NazKupca = dgSpisak.SelectedCells[3].Value.ToString();
+            NazAkcije = dgSpisak.SelectedCells[3].Value.ToString();
             BrojAkc = dgSpisak.SelectedCells[0].Value.ToString();
             Pocetak = dgSpisak.SelectedCells[4].Value.ToString();
             Kraj = dgSpisak.SelectedCells[5].Value.ToString();
             Napomena = dgSpisak.SelectedCells[6].Value.ToString();
 
-            NovaAkc NovaAk = new NovaAkc(Akcija, Kupac, NazKupca, BrojAkc, Pocetak, Kraj, Napomena);
+            NovaAkc NovaAk = new NovaAkc(Akcija, Kupac, NazAkcije, BrojAkc, Pocetak, Kraj, Napomena);
             NovaAk.ShowDialog();
 
         }
@@ -133,15 +133,14 @@ namespace talreRix
 
         private void dgSpisak_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            string NazivAkcije, Datum, NazKupca, Kupac, NazAkcije, BrojAkc;
+            string NazivAkcije, Datum, SifKupca, Kupac, NazAkcije, BrojAkc;
             if (dgSpisak.SelectedCells.Count == 0) return;
             // Dates use the current culture's short date format.
             NazivAkcije = dgSpisak.SelectedCells[3].Value.ToString() +
                                " Od: " + Convert.ToDateTime(dgSpisak.SelectedCells[4].Value).ToShortDateString() +
                                " Do: " + Convert.ToDateTime(dgSpisak.SelectedCells[5].Value).ToShortDateString() +
                                " Kupac: " + dgSpisak.SelectedCells[2].Value.ToString();
-            // Holds the ŠifraKupca column; Kupac below holds the Kupac name column.
-            NazKupca = dgSpisak.SelectedCells[1].Value.ToString();
+            SifKupca = dgSpisak.SelectedCells[1].Value.ToString();
             BrojAkc = dgSpisak.SelectedCells[0].Value.ToString();
             NazAkcije = dgSpisak.SelectedCells[3].Value.ToString();
             Kupac = dgSpisak.SelectedCells[2].Value.ToString();
@@ -149,7 +148,7 @@ namespace talreRix
                     Convert.ToDateTime(dgSpisak.SelectedCells[5].Value).ToShortDateString();
 
             StavkeAkc StAkc = new StavkeAkc
-                  (BrojAkc, NazKupca, NazivAkcije, NazAkcije, Kupac, Datum);
+                  (BrojAkc, SifKupca, NazivAkcije, NazAkcije, Kupac, Datum);
             StAkc.ShowDialog();
         }
 
@@ -175,15 +174,15 @@ namespace talreRix
 
         private void izlazToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string BrAkc, NazKupca;
+            string BrAkc, SifKupca;
             DateTime pocetak, kraj;
             if (dgSpisak.SelectedCells.Count == 0) return;
             // Reads the selected row; the dates feed IzlazAkcije's period.
             BrAkc = dgSpisak.SelectedCells[0].Value.ToString();
-            NazKupca = dgSpisak.SelectedCells[1].Value.ToString();
+            SifKupca = dgSpisak.SelectedCells[1].Value.ToString();
             pocetak = Convert.ToDateTime(dgSpisak.SelectedCells[4].Value);
             kraj = Convert.ToDateTime(dgSpisak.SelectedCells[5].Value);
-            IzlazAkcije IzAk = new IzlazAkcije(BrAkc, NazKupca, pocetak, kraj);
+            IzlazAkcije IzAk = new IzlazAkcije(BrAkc, SifKupca, pocetak, kraj);
             IzAk.Show();
         }
 
