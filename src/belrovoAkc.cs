@@ -163,11 +163,10 @@ namespace talreRix
             // Right-clicking selects the row first, so the context menu acts on the clicked row.
             if (e.Button == MouseButtons.Right)
             {
-                int currentMouseOverRow = e.RowIndex;
                 // RowIndex -1 is the column header.
                 if (e.RowIndex != -1)
                 {
-                    dgSpisak.Rows[currentMouseOverRow].Selected = true;
+                    dgSpisak.Rows[e.RowIndex].Selected = true;
                 }
             }
         }
