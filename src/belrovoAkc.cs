@@ -154,8 +154,8 @@ namespace talreRix
 
         private void btnKupci_Click(object sender, EventArgs e)
         {
-            Kupci kUp = new Kupci();
-            kUp.Show();
+            Kupci kupci = new Kupci();
+            kupci.Show();
         }
 
         private void dgSpisak_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
