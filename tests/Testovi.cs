@@ -10,14 +10,14 @@ using Xunit;
 // Runs the forms as the program joins them, on the stand-in that test.sh starts on a new database.
 public class Testovi : IDisposable
 {
-    readonly belrovoAkc g = new belrovoAkc();
+    readonly belrovoAkc glavni = new belrovoAkc();
 
     public void Dispose() { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Close(); }
 
     string Sql(string sql)
     {
         var tabela = new DataTable();
-        new SqlDataAdapter(sql, Polje<SqlConnection>(g, "kon")).Fill(tabela);
+        new SqlDataAdapter(sql, Polje<SqlConnection>(glavni, "kon")).Fill(tabela);
         return tabela.Rows.Count > 0 ? tabela.Rows[0][0].ToString() : null;
     }
 
@@ -52,9 +52,9 @@ public class Testovi : IDisposable
     {
         Sql("insert into ovnKupci values ('K" + broj + "', 'Kupac " + broj + "') insert into ovnZaglavlja values (" + broj + ", 'K" +
             broj + "', 'Kupac " + broj + "', 'Akcija " + broj + "', '2026-03-01 00:00:00', '2026-03-31 00:00:00', '', '" + vrsta + "')");
-        g.Show();
-        Polje<ToolStripComboBox>(g, "cbVrsta").Text = vrsta;
-        var spisak = Polje<DataGridView>(g, "dgSpisak");
+        glavni.Show();
+        Polje<ToolStripComboBox>(glavni, "cbVrsta").Text = vrsta;
+        var spisak = Polje<DataGridView>(glavni, "dgSpisak");
         spisak.CurrentCell = spisak.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == broj.ToString()).Cells[0];
     }
 
@@ -62,8 +62,8 @@ public class Testovi : IDisposable
     void Prazno()
     {
         Sql("delete from ovnZaglavlja where Vrsta = 'Potvrđene'");
-        g.Show();
-        Polje<ToolStripComboBox>(g, "cbVrsta").Text = "Potvrđene";
+        glavni.Show();
+        Polje<ToolStripComboBox>(glavni, "cbVrsta").Text = "Potvrđene";
     }
 
     [Fact]
@@ -71,11 +71,11 @@ public class Testovi : IDisposable
     {
         Sql("insert into ovnZaglavlja (BrojAkc, NazAkc, Vrsta) values (1, 'Prijedlog', 'Prijedlozi') " +
             "insert into ovnZaglavlja (BrojAkc, NazAkc, Vrsta) values (2, 'Potvrđena', 'Potvrđene')");
-        g.Show();
-        Assert.DoesNotContain("Potvrđena", Stupac(g, "dgSpisak", 3));
-        Assert.Contains("Prijedlog", Stupac(g, "dgSpisak", 3));
-        Polje<ToolStripComboBox>(g, "cbVrsta").Text = "Potvrđene";
-        Assert.Equal(new[] { "Potvrđena" }, Stupac(g, "dgSpisak", 3));
+        glavni.Show();
+        Assert.DoesNotContain("Potvrđena", Stupac(glavni, "dgSpisak", 3));
+        Assert.Contains("Prijedlog", Stupac(glavni, "dgSpisak", 3));
+        Polje<ToolStripComboBox>(glavni, "cbVrsta").Text = "Potvrđene";
+        Assert.Equal(new[] { "Potvrđena" }, Stupac(glavni, "dgSpisak", 3));
     }
 
     [Fact]
@@ -85,11 +85,11 @@ public class Testovi : IDisposable
         Akcija(10, "Potvrđene");
         Sql("insert into ovnStavke values (10, 'A', 'Artikl', 1) insert into ovnStavke values (10, 'B', 'Artikl', 2)");
         Odgovori(DialogResult.Yes);
-        Klik(g, "btnIzbrisi_Click");
-        Assert.Empty(Stupac(g, "dgSpisak", 0));
+        Klik(glavni, "btnIzbrisi_Click");
+        Assert.Empty(Stupac(glavni, "dgSpisak", 0));
         Assert.Equal("0", Sql("select count(*) from ovnStavke where BrojAkc = 10"));
         var pitanje = Odgovori(DialogResult.No);
-        Klik(g, "btnIzbrisi_Click");
+        Klik(glavni, "btnIzbrisi_Click");
         Assert.True(pitanje.Enabled);
         pitanje.Stop();
     }
@@ -107,8 +107,8 @@ public class Testovi : IDisposable
             Upisi(f, "cbKupac", "K20-Kupac 20");
             Klik(f, "btnSpremi_Click");
         });
-        Klik(g, "btnNova_Click");
-        Assert.Contains("Nova akcija", Stupac(g, "dgSpisak", 3));
+        Klik(glavni, "btnNova_Click");
+        Assert.Contains("Nova akcija", Stupac(glavni, "dgSpisak", 3));
         Assert.Equal("K20", Sql("select SifKupca from ovnZaglavlja where NazAkc = 'Nova akcija' and BrojAkc = (select max(BrojAkc) from ovnZaglavlja)"));
     }
 
@@ -116,18 +116,18 @@ public class Testovi : IDisposable
     public void IzmjeniChangesTheSelectedPromotion()
     {
         Prazno();
-        Klik(g, "btnIzmjeni_Click");
+        Klik(glavni, "btnIzmjeni_Click");
         Akcija(30, "Prijedlozi");
         Kad("NovaAkc", f => { Assert.Equal("K30-Kupac 30", Polje<ComboBox>(f, "cbKupac").Text); Upisi(f, "tbNaziv", "Izmijenjena"); Klik(f, "btnSpremi_Click"); });
-        Klik(g, "btnIzmjeni_Click");
-        Assert.Contains("Izmijenjena", Stupac(g, "dgSpisak", 3));
+        Klik(glavni, "btnIzmjeni_Click");
+        Assert.Contains("Izmijenjena", Stupac(glavni, "dgSpisak", 3));
     }
 
     [Fact]
     public void ItemsAddedToAPromotionStayListedButNotWithABadPrice()
     {
         Prazno();
-        Klik(g, "dgSpisak_CellMouseDoubleClick");
+        Klik(glavni, "dgSpisak_CellMouseDoubleClick");
         Akcija(50, "Prijedlozi");
         Kad("StavkeAkc", f =>
         {
@@ -136,18 +136,18 @@ public class Testovi : IDisposable
             Upisi(f, "tbSifra", "A2"); Upisi(f, "tbCijena", "4"); Klik(f, "btnDodaj_Click");
             f.Close();
         });
-        Klik(g, "dgSpisak_CellMouseDoubleClick");
+        Klik(glavni, "dgSpisak_CellMouseDoubleClick");
         string[] cijene = null;
         Kad("StavkeAkc", f => { cijene = Stupac(f, "dgStavke", 2); f.Close(); });
-        Klik(g, "dgSpisak_CellMouseDoubleClick");
+        Klik(glavni, "dgSpisak_CellMouseDoubleClick");
         Assert.Equal(new[] { "2.5", "4" }, cijene);
     }
 
     [Fact]
     public void CustomersAddedAreListedAndOfferedByNovaButNotWithoutAName()
     {
-        g.Show();
-        Klik(g, "btnKupci_Click");
+        glavni.Show();
+        Klik(glavni, "btnKupci_Click");
         var kupci = Application.OpenForms.OfType<Kupci>().Single();
         Upisi(kupci, "tbSifra", "K70");
         Odgovori(DialogResult.OK);
@@ -161,7 +161,7 @@ public class Testovi : IDisposable
         Assert.Equal(new[] { "K71", "K72" }, Stupac(kupci, "dgKupci", 0).Where(s => s.StartsWith("K7")));
         object[] ponuda = null;
         Kad("NovaAkc", f => { ponuda = Polje<ComboBox>(f, "cbKupac").Items.Cast<object>().ToArray(); f.Close(); });
-        Klik(g, "btnNova_Click");
+        Klik(glavni, "btnNova_Click");
         Assert.Contains("K71-Kupac K71", ponuda);
         Assert.Contains("K72-Kupac K72", ponuda);
     }
@@ -170,12 +170,12 @@ public class Testovi : IDisposable
     public void IzlazSumsWhatTheCustomerTookDuringThePromotion()
     {
         Prazno();
-        Klik(g, "izlazToolStripMenuItem_Click");
+        Klik(glavni, "izlazToolStripMenuItem_Click");
         Akcija(90, "Prijedlozi");
         Sql("insert into ovnStavke values (90, 'I1', 'Artikl', 1) " +
             "insert into ovnIzlaz values ('K90', 'I1', '2026-03-01 08:00:00', 2) insert into ovnIzlaz values ('K90', 'I1', '2026-03-31 18:00:00', 3.5) " +
             "insert into ovnIzlaz values ('K90', 'I1', '2026-04-01 08:00:00', 100) insert into ovnIzlaz values ('K91', 'I1', '2026-03-10 08:00:00', 1000)");
-        Klik(g, "izlazToolStripMenuItem_Click");
+        Klik(glavni, "izlazToolStripMenuItem_Click");
         Assert.Equal(new[] { "5.5" }, Stupac(Application.OpenForms.OfType<IzlazAkcije>().Single(), "dgIzlaz", 2));
     }
 }
