@@ -12,7 +12,6 @@ namespace talreRix
         public IzlazAkcije(string BrAkc, string SifKupca, DateTime pocetak, DateTime kraj)
         {
             InitializeComponent();
-            // The period runs through the whole day of kraj.
             Text = "Izlaz akcije " + BrAkc + ", kupac " + SifKupca + ", " + pocetak.ToShortDateString() + " - " + kraj.ToShortDateString();
             SqlCommand cmd = new SqlCommand("select s.SifArt as Šifra, s.NazArt as Naziv, sum(i.Kolicina) as Količina " +
                                             "from ovnStavke s join ovnIzlaz i on i.SifArt = s.SifArt " +
@@ -21,6 +20,7 @@ namespace talreRix
             cmd.Parameters.AddWithValue("@brojakc", BrAkc);
             cmd.Parameters.AddWithValue("@sifkupca", SifKupca);
             cmd.Parameters.AddWithValue("@od", pocetak.Date);
+            // The period runs through the whole day of kraj.
             cmd.Parameters.AddWithValue("@do", kraj.Date.AddDays(1));
             glavni.Napuni(dgIzlaz, cmd);
         }
